@@ -28,7 +28,7 @@ GameoverScript.scores = numbers[3];
 level.Frames(numbers[4] * Time.captureFramerate);
 
 int next = levelSelecterScript.LevelSelected + 1;
-Console.WriteLine($"shown: {string.Join(", ", new[] { manager.SliderCanvasNew, manager.Timermodeobject, manager.Fuelmodeobject, manager.timermainimg }.Where(o => o.activeSelf).Select(o => o.name))}");
+Console.WriteLine($"widgets shown: {string.Join(", ", new[] { manager.SliderCanvasNew, manager.Timermodeobject, manager.Fuelmodeobject, manager.timermainimg }.Where(o => o.activeSelf).Select(o => o.name))}");
 Console.WriteLine($"timer: {manager.timermaintext.text}, fuel: {manager.Fuelcurrenthealth.value}");
 Console.WriteLine($"win panel open: {level.WinPanel.activeSelf}, highscores: {PlayerPrefs.GetFloat("highscores")}, Level{next}: {PlayerPrefs.GetInt("Level" + next, 0)}");
 Console.WriteLine($"interstitial ads shown: {level.Ads.interstitialsShown}, banner hidden: {level.Ads.bannerHidden}");

@@ -45,7 +45,7 @@ namespace UnityEngine
 		{
 			var component = new T { gameObject = this };
 			components.Add(component);
-			component.SendMessage("Awake");
+			Call(component, "Awake");
 			return component;
 		}
 
@@ -58,7 +58,12 @@ namespace UnityEngine
 		public void SendMessage(string methodName)
 		{
 			foreach (var component in components.ToArray())
-				component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null)?.Invoke(component, null);
+				Call(component, methodName);
+		}
+
+		static void Call(Component component, string methodName)
+		{
+			component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null)?.Invoke(component, null);
 		}
 	}
 
