@@ -362,13 +362,16 @@ public class GameManager : MonoBehaviour {
 		return timeString;
 	}
 	/// <summary>
-	/// Hooked to the start panel's play button. It undoes the freeze applied in Start.
+	/// Hooked to the start panel's play button. It undoes the freeze, and the muting of level 10, applied in Start.
 	/// </summary>
 	public void StartPlayBtn()
 	{
 		StartPanel.SetActive(false);
 		Ui.SetActive(true);
 		Time.timeScale = 1.0f;
+		if (ads != null)
+			foreach (AudioSource audio in ads)
+				audio.enabled = true;
 	}
 
 	/// <summary>
@@ -532,6 +535,7 @@ public class GameManager : MonoBehaviour {
 					{
 						AdsManager.Instance.ShowUnityAdmobStartapp ();
 					}
+					audio.PlayOneShot(carlevelcomplte);
 					  PlayerPrefs.SetInt("Level6",6);
 						WinPanel.SetActive(true);
 						Ui.SetActive(false);
@@ -712,6 +716,7 @@ public class GameManager : MonoBehaviour {
 					{
 						AdsManager.Instance.ShowUnityAdmobStartapp ();
 					}
+					audio.PlayOneShot(carlevelcomplte);
 					      PlayerPrefs.SetInt("Level15",15);
 						WinPanel.SetActive(true);
 						Ui.SetActive(false);
@@ -791,6 +796,7 @@ public class GameManager : MonoBehaviour {
 					{
 						AdsManager.Instance.ShowUnityAdmobStartapp ();
 					}
+					audio.PlayOneShot(carlevelcomplte);
 				   PlayerPrefs.SetInt("Level19",19);
 						WinPanel.SetActive(true);
 						Ui.SetActive(false);

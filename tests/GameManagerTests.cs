@@ -197,7 +197,7 @@ public class GameManagerTests
 	}
 
 	[Fact]
-	public void LevelTenSilencesTheActiveAudioSources()
+	public void LevelTenSilencesTheActiveAudioSourcesUntilPlay()
 	{
 		var music = new GameObject("Music").AddComponent<AudioSource>();
 		var hidden = new GameObject("Hidden");
@@ -206,9 +206,11 @@ public class GameManagerTests
 		var level = Play(1, 10);
 		Assert.False(music.enabled || level.Audio.enabled);
 		Assert.True(hiddenSource.enabled);
+		level.Manager.StartPlayBtn();
+		Assert.True(music.enabled && level.Audio.enabled);
 		GameoverScript.scores = 280;
 		level.Frames(1);
 		Assert.True(level.WinPanel.activeSelf);
-		Assert.Null(level.Audio.playedClip);
+		Assert.Same(level.Manager.carlevelcomplte, level.Audio.playedClip);
 	}
 }
