@@ -29,7 +29,7 @@ public class GameManager : MonoBehaviour {
 	private Text StartInfoText;
 	[SerializeField]
 	private Text LevelText;
-	private AudioSource[] ads;
+	private AudioSource[] audioSources;
 	public AudioClip carlevelcomplte;
 	public float FuelTotalhealth=100;
 	public float FuelHealthSpeed=10;
@@ -228,8 +228,8 @@ public class GameManager : MonoBehaviour {
 			{
 				// FindObjectsOfType returns only active objects, so any AudioSource enabled later
 				// in the level is not affected by this loop.
-				ads = GameObject.FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
-				foreach(AudioSource audio in ads) 
+				audioSources = GameObject.FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
+				foreach(AudioSource audio in audioSources) 
 					audio.enabled = false;
 				StartPanel.SetActive(true);
 				StartInfoText.text = "Earn 280 Score For Level Completion";
@@ -369,8 +369,8 @@ public class GameManager : MonoBehaviour {
 		StartPanel.SetActive(false);
 		Ui.SetActive(true);
 		Time.timeScale = 1.0f;
-		if (ads != null)
-			foreach (AudioSource audio in ads)
+		if (audioSources != null)
+			foreach (AudioSource audio in audioSources)
 				audio.enabled = true;
 	}
 
